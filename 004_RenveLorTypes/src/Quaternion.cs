@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+using RenveLor.SimpleJSON;
+
+namespace RenveLor.Types
+{
+    [CreateAssetMenu(menuName = "RenveLor/Type/Quaternion")]
+    public class Quaternion : Type<UnityEngine.Quaternion>
+    {
+        public override JSONNode toJSONNode()
+        {
+            return this.value.ToString();
+        }
+        
+        public override void fromJSONNode(JSONNode node)
+        {
+            // The node's text form is trimmed of its first and last character, then split on
+            // commas.
+            string s = node.ToString();
+            string[] split = s.Substring(1, s.Length-2).Split(',');
+            // Needs at least four comma-separated parts in x, y, z, w order; float.Parse throws on
+            // any that aren't numbers.
+            UnityEngine.Quaternion q = new UnityEngine.Quaternion(float.Parse(split[0]), float.Parse(split[1]), float.Parse(split[2]), float.Parse(split[3]));
+
+            this.value = q;
+        }
+
+
+        public override void OnEnable()
+        {
+            if (this.reset)
+            {
+                // Reset restores identity (no rotation), not all zeros.
+                this.value = UnityEngine.Quaternion.identity;
+            }
+        }
+    }
+}
