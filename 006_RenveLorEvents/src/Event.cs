@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace RenveLor.Events
 {
-  public abstract partial class Event<T> : ScriptableObject
+  public partial class Event<T> : ScriptableObject
   {
     void Awake ()
     {

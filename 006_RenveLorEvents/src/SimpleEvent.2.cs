@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace RenveLor.Events
+{
+  public partial class SimpleEvent
+  {
+    List<SimpleListener> eventListeners;
+  }
+}
