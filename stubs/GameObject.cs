@@ -64,11 +64,8 @@ namespace UnityEngine
             {
                 if (value)
                     Enable(c);
-                else if (c.enabledSent)
-                {
-                    c.enabledSent = false;
-                    c.Send("OnDisable");
-                }
+                else
+                    Disable(c);
             }
         }
 
@@ -89,6 +86,15 @@ namespace UnityEngine
             {
                 c.enabledSent = true;
                 c.Send("OnEnable");
+            }
+        }
+
+        internal static void Disable(Component c)
+        {
+            if (c.enabledSent)
+            {
+                c.enabledSent = false;
+                c.Send("OnDisable");
             }
         }
 

@@ -79,11 +79,7 @@ namespace UnityEngine
             else if (component != null)
             {
                 component.gameObject.components.Remove(component);
-                if (component.enabledSent)
-                {
-                    component.enabledSent = false;
-                    component.Send("OnDisable");
-                }
+                GameObject.Disable(component);
             }
             obj.destroyed = true;
         }
