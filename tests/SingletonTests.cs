@@ -11,6 +11,20 @@ namespace RenveLor.Tests
     {
     }
 
+    public class EarlyManager : Types.Singleton<EarlyManager>
+    {
+    }
+
+    public class EarlyReader : MonoBehaviour
+    {
+        public EarlyManager seen;
+
+        void Awake()
+        {
+            seen = EarlyManager.Instance;
+        }
+    }
+
     public class SingletonTests
     {
         [Fact]
@@ -27,6 +41,20 @@ namespace RenveLor.Tests
             second.AddComponent<SceneManager>();
             Assert.True(second == null);
             Assert.Same(inScene, SceneManager.Instance);
+        }
+
+        [Fact]
+        public void InstanceReadBeforeItsAwakeKeepsTheObject()
+        {
+            GameObject go = new GameObject("early");
+            go.SetActive(false);
+            EarlyReader reader = go.AddComponent<EarlyReader>();
+            EarlyManager manager = go.AddComponent<EarlyManager>();
+            go.SetActive(true);
+
+            Assert.Same(manager, reader.seen);
+            Assert.False(go == null);
+            Assert.Same(manager, EarlyManager.Instance);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using RenveLor.SimpleJSON;
 using UnityEngine;
 using Xunit;
@@ -41,6 +42,31 @@ namespace RenveLor.Tests
             Assert.Equal(v3, RoundTrip<Types.Vector3, UnityEngine.Vector3>(v3));
             UnityEngine.Quaternion q = new UnityEngine.Quaternion(0, 0.7071068f, 0, 0.7071068f);
             Assert.Equal(q, RoundTrip<Types.Quaternion, UnityEngine.Quaternion>(q));
+        }
+
+        [Fact]
+        public void VectorsReadBackTheSameInAnyCulture()
+        {
+            CultureInfo before = CultureInfo.CurrentCulture;
+            try
+            {
+                foreach (string culture in new[] { "de-DE", "fa-IR" })
+                {
+                    CultureInfo.CurrentCulture = new CultureInfo(culture);
+                    UnityEngine.Vector2 v2 = new UnityEngine.Vector2(1.5f, -2);
+                    Assert.Equal(v2, RoundTrip<Types.Vector2, UnityEngine.Vector2>(v2));
+                    UnityEngine.Vector2Int v2i = new UnityEngine.Vector2Int(3, -4);
+                    Assert.Equal(v2i, RoundTrip<Types.Vector2Int, UnityEngine.Vector2Int>(v2i));
+                    UnityEngine.Vector3 v3 = new UnityEngine.Vector3(0.25f, 1, -7.5f);
+                    Assert.Equal(v3, RoundTrip<Types.Vector3, UnityEngine.Vector3>(v3));
+                    UnityEngine.Quaternion q = new UnityEngine.Quaternion(0, 0.7071068f, 0, 0.7071068f);
+                    Assert.Equal(q, RoundTrip<Types.Quaternion, UnityEngine.Quaternion>(q));
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
 
         [Fact]

@@ -33,7 +33,7 @@ namespace RenveLor.Types
 
         public virtual void Awake()
         {
-            if(instance == null)
+            if(instance == null || instance == this)
             {
                 instance = this as T;
                 DontDestroyOnLoad(gameObject);
