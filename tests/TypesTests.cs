@@ -45,7 +45,7 @@ namespace RenveLor.Tests
         }
 
         [Fact]
-        public void VectorsReadBackTheSameInAnyCulture()
+        public void EachTypeReadsBackTheSameInAnyCulture()
         {
             CultureInfo before = CultureInfo.CurrentCulture;
             try
@@ -53,14 +53,7 @@ namespace RenveLor.Tests
                 foreach (string culture in new[] { "de-DE", "fa-IR" })
                 {
                     CultureInfo.CurrentCulture = new CultureInfo(culture);
-                    UnityEngine.Vector2 v2 = new UnityEngine.Vector2(1.5f, -2);
-                    Assert.Equal(v2, RoundTrip<Types.Vector2, UnityEngine.Vector2>(v2));
-                    UnityEngine.Vector2Int v2i = new UnityEngine.Vector2Int(3, -4);
-                    Assert.Equal(v2i, RoundTrip<Types.Vector2Int, UnityEngine.Vector2Int>(v2i));
-                    UnityEngine.Vector3 v3 = new UnityEngine.Vector3(0.25f, 1, -7.5f);
-                    Assert.Equal(v3, RoundTrip<Types.Vector3, UnityEngine.Vector3>(v3));
-                    UnityEngine.Quaternion q = new UnityEngine.Quaternion(0, 0.7071068f, 0, 0.7071068f);
-                    Assert.Equal(q, RoundTrip<Types.Quaternion, UnityEngine.Quaternion>(q));
+                    EachTypeReadsBackWhatItWrites();
                 }
             }
             finally
