@@ -21,9 +21,7 @@ namespace RenveLor.Types
             string[] split = s.Substring(1, s.Length-2).Split(',');
             // Needs at least four comma-separated parts in x, y, z, w order; float.Parse throws on
             // any that aren't numbers.
-            UnityEngine.Quaternion q = new UnityEngine.Quaternion(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture));
-
-            this.value = q;
+            this.value = new UnityEngine.Quaternion(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture), float.Parse(split[3], CultureInfo.InvariantCulture));
         }
 
 

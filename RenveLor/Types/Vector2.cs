@@ -20,9 +20,7 @@ namespace RenveLor.Types
             string s = node.ToString();
             string[] split = s.Substring(1, s.Length-2).Split(',');
             // Needs at least two numeric parts; float.Parse throws otherwise.
-            UnityEngine.Vector2 v = new UnityEngine.Vector2(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture));
-
-            this.value = v;
+            this.value = new UnityEngine.Vector2(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture));
         }
 
 

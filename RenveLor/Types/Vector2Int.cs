@@ -20,9 +20,7 @@ namespace RenveLor.Types
             string s = node.ToString();
             string[] split = s.Substring(1, s.Length-2).Split(',');
             // Needs at least two integer parts; int.Parse throws on decimals or other text.
-            UnityEngine.Vector2Int v = new UnityEngine.Vector2Int(int.Parse(split[0], CultureInfo.InvariantCulture), int.Parse(split[1], CultureInfo.InvariantCulture));
-
-            this.value = v;
+            this.value = new UnityEngine.Vector2Int(int.Parse(split[0], CultureInfo.InvariantCulture), int.Parse(split[1], CultureInfo.InvariantCulture));
         }
 
 

@@ -20,9 +20,7 @@ namespace RenveLor.Types
             string s = node.ToString();
             string[] split = s.Substring(1, s.Length-2).Split(',');
             // Needs at least three numeric parts in x, y, z order; float.Parse throws otherwise.
-            UnityEngine.Vector3 v = new UnityEngine.Vector3(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture));
-
-            this.value = v;
+            this.value = new UnityEngine.Vector3(float.Parse(split[0], CultureInfo.InvariantCulture), float.Parse(split[1], CultureInfo.InvariantCulture), float.Parse(split[2], CultureInfo.InvariantCulture));
         }
 
 

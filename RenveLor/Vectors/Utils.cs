@@ -12,8 +12,7 @@ namespace RenveLor.Vectors
         /// <param name="origin">The origin vector</param>
         static public int IsClockWise(Vector2 first, Vector2 second, Vector2 origin)
         {
-            Vector2 reference_line = (origin - first);
-            float angle = Vector2.SignedAngle(origin - second, reference_line);
+            float angle = Vector2.SignedAngle(origin - second, origin - first);
 
             if (angle > 0)
             {
