@@ -19,7 +19,7 @@ namespace RenveLor.Example
 
     /// <summary>
     /// Does the engine's part on the stand-in: builds a small scene as Unity would load it, runs
-    /// frames and makes a game's calls, printing one line a job.
+    /// frames and makes a game's calls, printing what each part computed.
     /// </summary>
     public static class Program
     {
@@ -31,13 +31,13 @@ namespace RenveLor.Example
             spinner.SetActive(true);
             for (int frame = 0; frame < 90; frame++)
                 spinner.SendMessage("Update");
-            Console.WriteLine("J1 Rotate: rotation after 90 frames " + spinner.transform.rotation);
+            Console.WriteLine("Rotate: rotation after 90 frames " + spinner.transform.rotation);
 
-            Console.WriteLine("J2 Time: getTime(2000-01-01T00:00:00Z) = " + Time.getTime(new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc)) + ", Now() = " + Time.Now());
+            Console.WriteLine("Time: getTime(2000-01-01T00:00:00Z) = " + Time.getTime(new DateTime(2000, 1, 1, 0, 0, 0, DateTimeKind.Utc)) + ", Now() = " + Time.Now());
 
             Vector2[] square = { new Vector2(0, 0), new Vector2(1, 0), new Vector2(1, 1), new Vector2(0, 1) };
             Vector2[] reversed = { square[3], square[2], square[1], square[0] };
-            Console.WriteLine("J3 Vectors: square " + Utils.IsClockWise(square) + ", reversed " + Utils.IsClockWise(reversed)
+            Console.WriteLine("Vectors: square " + Utils.IsClockWise(square) + ", reversed " + Utils.IsClockWise(reversed)
                 + ", points (1, 0) (0, 1) about (0, 0) " + Utils.IsClockWise(square[1], square[3], Vector2.zero)
                 + ", square about (0.5, 0.5) " + Utils.IsClockWise(square, new Vector2(0.5f, 0.5f))
                 + ", Vector2toVector3((1, 2), 5) " + Utils.Vector2toVector3(new[] { new Vector2(1, 2) }, 5)[0]);
@@ -48,7 +48,7 @@ namespace RenveLor.Example
             score.OnEnable();
             Types.String greeting = ScriptableObject.CreateInstance<Types.String>();
             greeting.Set("Hi {who}");
-            Console.WriteLine("J4 Types: " + RoundTrip<Types.Double, double>(0.1) + "; " + RoundTrip<Types.Float, float>(-2.5f)
+            Console.WriteLine("Types: " + RoundTrip<Types.Double, double>(0.1) + "; " + RoundTrip<Types.Float, float>(-2.5f)
                 + "; " + RoundTrip<Types.Int32, int>(42) + "; " + RoundTrip<Types.String, string>("Hi {who}")
                 + "; " + RoundTrip<Types.Vector2, Vector2>(new Vector2(1.5f, -2))
                 + "; " + RoundTrip<Types.Vector2Int, Vector2Int>(new Vector2Int(3, -4))
@@ -60,7 +60,7 @@ namespace RenveLor.Example
             GameManager made = GameManager.Instance;
             GameObject copy = new GameObject("second GameManager");
             copy.AddComponent<GameManager>();
-            Console.WriteLine("J5 Singleton: Instance made on \"" + made.gameObject.name + "\"; second copy's GameObject destroyed: " + (copy == null));
+            Console.WriteLine("Singleton: Instance made on \"" + made.gameObject.name + "\"; second copy's GameObject destroyed: " + (copy == null));
 
             GameObject logos = new GameObject("logos");
             logos.SetActive(false);
@@ -81,7 +81,7 @@ namespace RenveLor.Example
             GameObject shelf = new GameObject("shelf");
             GameObject stage = new GameObject("stage");
             manager.Add("github", stage, new Vector3(1, 2, 3));
-            Console.WriteLine("J6 Logos: " + Describe(manager.Add("github", shelf)) + "; " + Describe(manager.Add("gitlab", shelf))
+            Console.WriteLine("Logos: " + Describe(manager.Add("github", shelf)) + "; " + Describe(manager.Add("gitlab", shelf))
                 + "; at " + stage.transform.Find("github.svg").position);
 
             List<string> heard = new List<string>();
@@ -102,7 +102,7 @@ namespace RenveLor.Example
             loner.SetActive(true);
             alone.Response.AddListener(v => heard.Add("private " + v));
             alone.Event.Raise(Vector3.up);
-            Console.WriteLine("J7 Events: heard " + string.Join(", then ", heard) + " (nothing once disabled)");
+            Console.WriteLine("Events: heard " + string.Join(", then ", heard) + " (nothing once disabled)");
 
             int calls = 0;
             SimpleEvent started = ScriptableObject.CreateInstance<SimpleEvent>();
@@ -113,7 +113,7 @@ namespace RenveLor.Example
             starter.SetActive(true);
             simple.Response.AddListener(() => calls++);
             started.Raise();
-            Console.WriteLine("J8 SimpleEvent: SimpleListener called " + calls + " time(s)");
+            Console.WriteLine("SimpleEvent: SimpleListener called " + calls + " time(s)");
         }
 
         static string RoundTrip<A, V>(V value) where A : Types.Type<V>
